@@ -69,13 +69,14 @@ namespace SpellChecker {
         private SortedList<string, object> data = new SortedList<string, object>();
 
         public Dictionary(string dictPath) {
-            TextReader file = new StreamReader(dictPath);
-            string line;
-            while((line = file.ReadLine()) != null) {
-                // Duplicate lines across one file are skipped because SortedList.Add throws on an
-                // existing key; the value is unused, only the key set matters.
-                if(!data.ContainsKey(line)) {
-                    this.data.Add(line, null);
+            using(TextReader file = new StreamReader(dictPath)) {
+                string line;
+                while((line = file.ReadLine()) != null) {
+                    // Duplicate lines across one file are skipped because SortedList.Add throws on an
+                    // existing key; the value is unused, only the key set matters.
+                    if(!data.ContainsKey(line)) {
+                        this.data.Add(line, null);
+                    }
                 }
             }
         }

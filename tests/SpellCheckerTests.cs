@@ -20,6 +20,8 @@ namespace SpellChecker.Tests {
             Assert.True(checker.checkWord("apple"));
             Assert.True(checker.checkWord("cherry"));
             Assert.False(checker.checkWord("pear"));
+            // A loaded word list is closed, so it can be written again.
+            File.WriteAllText(Path.Combine("Dictionaries", "files", "words.txt"), "pear\n");
         }
 
         [Fact]
