@@ -56,7 +56,7 @@ namespace SpellChecker {
             bool isKnown = false;
             foreach(Dictionary dict in this.dictionaries) {
                 // Any one dictionary containing the word is enough; the rest are not searched.
-                if(dict.containstWord(word)) {
+                if(dict.containsWord(word)) {
                     isKnown = true;
                     break;
                 }
@@ -81,7 +81,7 @@ namespace SpellChecker {
             }
         }
 
-        public bool containstWord(string word) {
+        public bool containsWord(string word) {
             return data.ContainsKey(word);
         }
     }
