@@ -36,8 +36,7 @@ namespace SpellChecker {
         }
 
         public bool checkWord(string word, CheckMode checkMode) {
-            bool isKnown = false;
-            isKnown = lookupWord(word);
+            bool isKnown = lookupWord(word);
             // The exact form is tried first in both modes, so a word stored with capitals still
             // matches; only after a miss does insensitive mode retry lowercased, which finds
             // lowercase entries but never capitalised ones.
